@@ -150,15 +150,15 @@ namespace Piskvorky
                     cas = CAS_HRA;
                     pbTah.Value = cas;
                     lbCas.Text = cas.ToString() + " s";
+                    pbTah.Show();
+                    lbCas.Show();
                 }
                 // Network games enable pausing only through an "allowpause" message or, on the
                 // server, while the local player is on move.
-                if (hra.AllowPause && hra.Typ != 2)
-                {
-                    pauseResumeToolStripMenuItem.Enabled = true;
-                }
+                pauseResumeToolStripMenuItem.Enabled = hra.AllowPause && hra.Typ != 2;
                 // Player 1 always moves first.
                 hracNaTahuId = 1;
+                timeout = false;
                 hra.init(pnlHra.Width, pnlHra.Height,true);
                 tbText.Clear();
                 pnlHra.Invalidate();
