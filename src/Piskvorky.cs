@@ -159,6 +159,7 @@ namespace Piskvorky
                 // Player 1 always moves first.
                 hracNaTahuId = 1;
                 timeout = false;
+                zprava = "";
                 hra.init(pnlHra.Width, pnlHra.Height,true);
                 tbText.Clear();
                 pnlHra.Invalidate();
