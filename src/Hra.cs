@@ -109,7 +109,7 @@ namespace Piskvorky
             }
         }
 
-        //tah hrace, v síťové hře se vlastní tah posílá soupeři
+        //tah hrace, v sitove hre se vlastni tah posila souperi
         public bool provedTah(int kdo, int x, int y)
         {
             if (!nastavTah(kdo, x, y))

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace Piskvorky
 {
-    //chyba, kterou se hned ukaze uzivateli
+    //chyba, ktera se hned ukaze uzivateli
     public class Vyjimka : Exception
     {
         public Vyjimka(String text) : base(text)
