@@ -64,13 +64,15 @@ namespace Piskvorky
         //Nova hra
         private void nováToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // The countdown is paused while the question is open and resumes if the answer is No.
+            // The countdown is paused while the question is open and, if it was running, resumes if the
+            // answer is No.
+            bool odpocetBezel = tmTah.Enabled;
             tmTah.Stop();
             if (MessageBox.Show("Obravdu začit novou hru?", "Nová hra", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 nastav();
             }
-            else
+            else if (odpocetBezel)
             {
                 tmTah.Start();
             }
@@ -122,6 +124,7 @@ namespace Piskvorky
         private void nastav()
         {
 
+            nastaveni.Dispose();
             nastaveni = new Nastaveni(hra);
             if (nastaveni.ShowDialog() == DialogResult.OK)
             {
@@ -396,9 +399,9 @@ namespace Piskvorky
                     tah(false, hracNaTahuId, tahNetwork.X, tahNetwork.Y);
                 }
                 tahNetwork = new Point(-1, -1);
-                // The countdown restarts only when the local player is now on move and no timeout
-                // or win is recorded.
-                if (!timeout && hra.Hrac == hracNaTahuId) {
+                // The countdown restarts only in a timed game when the local player is now on move
+                // and no timeout or win is recorded.
+                if (hra.Timed && !timeout && hra.Hrac == hracNaTahuId) {
                     tmTah.Start();
                 }
             }
@@ -424,7 +427,7 @@ namespace Piskvorky
             }
             else if (zprava == "start")
             {
-                tmTah.Start();
+                if (hra.Timed) tmTah.Start();
             }
             else if (zprava == "allowpause")
             {
@@ -433,7 +436,7 @@ namespace Piskvorky
             }
             else if (zprava == "resume")
             {
-                if (hra.Hrac == hracNaTahuId)
+                if (hra.Timed && hra.Hrac == hracNaTahuId)
                 {
                     tmTah.Start();
                 }
@@ -445,7 +448,7 @@ namespace Piskvorky
             {
                 // The pausing side disables its own menu too, so only the side that paused can
                 // resume.
-                if( hra.Hrac != hracNaTahuId)
+                if( hra.Hrac == hracNaTahuId)
                 {
                     tmTah.Stop();
                 }
@@ -487,17 +490,18 @@ namespace Piskvorky
             }
             else
             {
-                pnlHra.Enabled = true;
+                //v síťové hře se deska odemkne jen hráči na tahu
+                pnlHra.Enabled = hra.Typ != 2 || hra.Hrac == hracNaTahuId;
                 pauseResumeToolStripMenuItem.Text = "Pause";
                 if (hra.Typ == 2)
                 {
-                    if (hra.Hrac == hracNaTahuId)
+                    if (hra.Timed && hra.Hrac == hracNaTahuId)
                     {
                         tmTah.Start();
                     }
                     hra.odesliZpravu("resume");
                 }
-                else
+                else if (hra.Timed)
                 {
                     tmTah.Start();
                 }

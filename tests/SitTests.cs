@@ -20,7 +20,7 @@ namespace Piskvorky
             return o;
         }
 
-        private static T pole<T>(Piskvorky o, string nazev)
+        internal static T pole<T>(Piskvorky o, string nazev)
         {
             return (T)typeof(Piskvorky).GetField(nazev, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
         }
@@ -35,7 +35,7 @@ namespace Piskvorky
             return pole<T>(o, nazev);
         }
 
-        private static int volnyPort()
+        internal static int volnyPort()
         {
             TcpListener l = new TcpListener(IPAddress.Loopback, 0);
             l.Start();
