@@ -19,7 +19,11 @@ namespace Piskvorky
             potvrzeni.Interval = 50;
             potvrzeni.Tick += (s, e) =>
             {
-                Nastaveni f = Application.OpenForms.OfType<Nastaveni>().First();
+                Nastaveni f = Application.OpenForms.OfType<Nastaveni>().FirstOrDefault();
+                if (f == null)
+                {
+                    return;
+                }
                 potvrzeni.Stop();
                 foreach (string volba in volby)
                 {

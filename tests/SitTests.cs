@@ -66,8 +66,14 @@ namespace Piskvorky
             Hra klient = sitovaHra(oknoKlienta, false, port);
 
             Task<int> cekani = Task.Run(() => server.openNetwork());
-            Thread.Sleep(300);
-            Assert.Equal(2, klient.openNetwork());
+            //klient to zkousi znovu, dokud server neposloucha
+            int pripojeni = 3;
+            for (int i = 0; i < 50 && pripojeni != 2; i++)
+            {
+                Thread.Sleep(100);
+                pripojeni = klient.openNetwork();
+            }
+            Assert.Equal(2, pripojeni);
             Assert.Equal(0, await cekani);
 
             //tah klienta dorazi na server, zprava serveru ke klientovi
