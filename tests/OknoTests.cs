@@ -103,7 +103,7 @@ namespace Piskvorky
         [Fact]
         public void pokracovaniMimoTahNeodemkneDesku()
         {
-            TcpListener server = new TcpListener(IPAddress.Loopback, SitTests.volnyPort());
+            TcpListener server = new TcpListener(IPAddress.Loopback, 0);
             server.Start();
             using (Piskvorky o = spust(((IPEndPoint)server.LocalEndpoint).Port, "rbSit", "rbKlient", "chbPauza"))
             {

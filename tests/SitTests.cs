@@ -35,7 +35,7 @@ namespace Piskvorky
             return pole<T>(o, nazev);
         }
 
-        internal static int volnyPort()
+        private static int volnyPort()
         {
             TcpListener l = new TcpListener(IPAddress.Loopback, 0);
             l.Start();
