@@ -189,7 +189,7 @@ namespace Piskvorky
                 Text = "Piškvorky" + (hra.Server ? " server" : " klient");
                 // The client moves first; the server board is also disabled once a client
                 // connects.
-                pnlHra.Enabled = hra.Server ? false : true;
+                pnlHra.Enabled = !hra.Server;
             }
         }
 
@@ -383,7 +383,7 @@ namespace Piskvorky
             
             if (hra.AllowPause && hra.Server)
             {
-                pauseResumeToolStripMenuItem.Enabled = hra.Hrac == hracNaTahuId ? true : false;
+                pauseResumeToolStripMenuItem.Enabled = hra.Hrac == hracNaTahuId;
             }
 
             // (-1, -1) means no received move is pending; the reset below applies each move only
