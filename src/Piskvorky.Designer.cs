@@ -42,10 +42,10 @@ namespace Piskvorky
             this.splitContainer1 = new System.Windows.Forms.SplitContainer();
             this.splitContainer2 = new System.Windows.Forms.SplitContainer();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
-            this.konecToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.souborToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.nováToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.konecToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
-            this.naToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.konecToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.napovědaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.oProgramuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.pnlHrac = new System.Windows.Forms.Panel();
             this.lbCas = new System.Windows.Forms.Label();
@@ -117,22 +117,22 @@ namespace Piskvorky
             // menuStrip1
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.konecToolStripMenuItem,
-            this.naToolStripMenuItem, this.pauseResumeToolStripMenuItem});
+            this.souborToolStripMenuItem,
+            this.napovědaToolStripMenuItem, this.pauseResumeToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.Size = new System.Drawing.Size(269, 24);
             this.menuStrip1.TabIndex = 0;
             this.menuStrip1.Text = "menuStrip1";
             // 
-            // konecToolStripMenuItem
+            // souborToolStripMenuItem
             // 
-            this.konecToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.souborToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.nováToolStripMenuItem,
-            this.konecToolStripMenuItem1});
-            this.konecToolStripMenuItem.Name = "konecToolStripMenuItem";
-            this.konecToolStripMenuItem.Size = new System.Drawing.Size(53, 20);
-            this.konecToolStripMenuItem.Text = "Soubor";
+            this.konecToolStripMenuItem});
+            this.souborToolStripMenuItem.Name = "souborToolStripMenuItem";
+            this.souborToolStripMenuItem.Size = new System.Drawing.Size(53, 20);
+            this.souborToolStripMenuItem.Text = "Soubor";
             // 
             // nováToolStripMenuItem
             // 
@@ -142,21 +142,21 @@ namespace Piskvorky
             this.nováToolStripMenuItem.Text = "Nová";
             this.nováToolStripMenuItem.Click += new System.EventHandler(this.nováToolStripMenuItem_Click);
             // 
-            // konecToolStripMenuItem1
+            // konecToolStripMenuItem
             // 
-            this.konecToolStripMenuItem1.Name = "konecToolStripMenuItem1";
-            this.konecToolStripMenuItem1.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.X)));
-            this.konecToolStripMenuItem1.Size = new System.Drawing.Size(152, 22);
-            this.konecToolStripMenuItem1.Text = "Konec";
-            this.konecToolStripMenuItem1.Click += new System.EventHandler(this.konecToolStripMenuItem1_Click);
+            this.konecToolStripMenuItem.Name = "konecToolStripMenuItem";
+            this.konecToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.X)));
+            this.konecToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
+            this.konecToolStripMenuItem.Text = "Konec";
+            this.konecToolStripMenuItem.Click += new System.EventHandler(this.konecToolStripMenuItem_Click);
             // 
-            // naToolStripMenuItem
+            // napovědaToolStripMenuItem
             // 
-            this.naToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.napovědaToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.oProgramuToolStripMenuItem});
-            this.naToolStripMenuItem.Name = "naToolStripMenuItem";
-            this.naToolStripMenuItem.Size = new System.Drawing.Size(68, 20);
-            this.naToolStripMenuItem.Text = "Napověda";
+            this.napovědaToolStripMenuItem.Name = "napovědaToolStripMenuItem";
+            this.napovědaToolStripMenuItem.Size = new System.Drawing.Size(68, 20);
+            this.napovědaToolStripMenuItem.Text = "Napověda";
             // 
             // oProgramuToolStripMenuItem
             // 
@@ -285,10 +285,10 @@ namespace Piskvorky
         private System.Windows.Forms.SplitContainer splitContainer1;
         private System.Windows.Forms.RichTextBox tbText;
         private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem souborToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem konecToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem konecToolStripMenuItem1;
         private System.Windows.Forms.ToolStripMenuItem nováToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem naToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem napovědaToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem oProgramuToolStripMenuItem;
         private System.Windows.Forms.SplitContainer splitContainer2;
         private System.Windows.Forms.Panel pnlHrac;

@@ -32,7 +32,7 @@ namespace Piskvorky
             nastav();
         }
 
-        private void konecToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void konecToolStripMenuItem_Click(object sender, EventArgs e)
         {
             konec();
         }
