@@ -13,7 +13,7 @@ namespace Piskvorky
         private string zprava ="";
         private System.Drawing.Point tahNetwork = new System.Drawing.Point(-1, -1);
 
-        System.Drawing.BufferedGraphicsContext contex =
+        System.Drawing.BufferedGraphicsContext context =
         System.Drawing.BufferedGraphicsManager.Current;
         /// <summary>
         /// Clean up any resources being used.

@@ -13,7 +13,7 @@ namespace Piskvorky
 
             // The buffer is sized once from the board panel's client area; the fixed tool-window
             // border keeps that size from changing, and the game draws into buffer.Graphics.
-            buffer = contex.Allocate(this.pnlHra.CreateGraphics(), this.pnlHra.ClientRectangle);
+            buffer = context.Allocate(this.pnlHra.CreateGraphics(), this.pnlHra.ClientRectangle);
             // The countdown runs from CAS_HRA down to 0, so this keeps every value of cas inside
             // the progress bar's range; an out-of-range Value throws.
             pbTah.Maximum = CAS_HRA;
