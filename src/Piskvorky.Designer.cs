@@ -279,7 +279,6 @@ namespace Piskvorky
         private Hra hracNaTahuZnak;
         private Nastaveni nastaveni;
         private bool timeout;
-        private System.Drawing.Graphics g;
         private System.Drawing.Graphics g2;
         private System.Drawing.BufferedGraphics buffer;
         private System.Windows.Forms.SplitContainer splitContainer1;

@@ -19,7 +19,6 @@ namespace Piskvorky
             pbTah.Maximum = CAS_HRA;
 
             //graphics inicializace
-            g = pnlHra.CreateGraphics();
             hra = new Hra(buffer.Graphics, this);
             
             g2 = pnlHrac.CreateGraphics();
